@@ -1052,8 +1052,8 @@ namespace SitemapCreator
                     string s2 = sfd.FileName;
                     // s3 is the chosen folder. Part files are moved next to the main file, and
                     // media sitemap dialogs open there.
-                    string s3 = s2.Substring(0, s2.LastIndexOf('\\'));
-                    s3 += "\\";
+                    string s3 = s2.Substring(0, s2.LastIndexOf(Path.DirectorySeparatorChar));
+                    s3 += Path.DirectorySeparatorChar;
                     if (File.Exists(s2)) File.Delete(s2);
                     // In split mode the file moved here is the sitemap index.
                     File.Move(tmpPath + "sitemap.xml", s2);
