@@ -51,6 +51,7 @@ namespace SitemapCreator.Tests
         /// </summary>
         public static Form1 Open()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Form1 f = new Form1();
             f.Show();
             Application.DoEvents();
