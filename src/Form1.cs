@@ -400,6 +400,9 @@ namespace SitemapCreator
             }
             catch (Exception ex)
             {
+                // An error status comes as a WebException whose response is closed here, so its
+                // connection is freed.
+                (ex as WebException)?.Response?.Close();
                 this.lAccess.Text = this._Host + "のエラーです。\n" + ex.Message;
                 this.ExitProceed(false);
                 return;
@@ -526,6 +529,7 @@ namespace SitemapCreator
                             {
                                 foreach (Match sourceTag in r_videoSourceTag.Matches(sourceMatch.Groups["video"].Value))
                                 {
+                                    isContained = false;
                                     Match m_src = r_videosrc.Match(sourceTag.Groups["source"].Value);
 
                                     // すでに登録されたURLは除外する
@@ -676,6 +680,7 @@ namespace SitemapCreator
                         // at the next page reached.
                         if (_cancel)
                         {
+                            hwresponse.Close();
                             this.ExitProceed(true);
                             return;
                         }
@@ -684,8 +689,9 @@ namespace SitemapCreator
                         // the cancel button click be processed.
                         Application.DoEvents();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        (ex as WebException)?.Response?.Close();
                         _URLs[_strCurrentPath] = new dicSite(false);
                         continue;
                     }
@@ -741,8 +747,12 @@ namespace SitemapCreator
                     {
                         string newURL = _URLs[url].image[i].src;
                         // The image src is rewritten to an absolute URL before it is stored and
-                        // requested.
-                        this.calcImageURL(url, ref newURL);
+                        // requested. One on another host, or with no scheme, is left out.
+                        if (!this.calcImageURL(url, ref newURL))
+                        {
+                            _URLs[url].image.RemoveAt(i--);
+                            continue;
+                        }
 
                         _URLs[url].image[i].src = newURL;
                         DataRow dr = this._dt.NewRow();
@@ -816,7 +826,11 @@ namespace SitemapCreator
                     for (int i = 0; i < _URLs[url].video.Count; i++)
                     {
                         string newURL = _URLs[url].video[i].src;
-                        this.calcVideoURL(url, ref newURL);
+                        if (!this.calcVideoURL(url, ref newURL))
+                        {
+                            _URLs[url].video.RemoveAt(i--);
+                            continue;
+                        }
 
                         _URLs[url].video[i].src = newURL;
                         DataRow dr = this._dt.NewRow();
@@ -893,6 +907,7 @@ namespace SitemapCreator
                 double sqrtNum = 0;
                 double prio = 0;
                 double fileNumber = 0;
+                int pageNumber = 0;
 
                 foreach (String key in _URLs.Keys)
                 {
@@ -900,9 +915,11 @@ namespace SitemapCreator
                     {
                         fileNumber++;
                         d += _URLs[key].Count;
+                        // Image URLs are left out of the page sitemaps, so the split counts the rest.
+                        if (!NoExt(key)) pageNumber++;
                     }
                 }
-                Props.p.n = (int)fileNumber;
+                Props.p.n = pageNumber;
 
                 double dvtrnm = 0;
                 if (fileNumber > 50000)
@@ -1021,9 +1038,8 @@ namespace SitemapCreator
 
             FileInfo fi = new FileInfo(tmpFilePath);
                 double fileSizeNum;
-                // 52428800 is 50 MB (50 * 1024 * 1024). The division is on integers before it
-                // becomes a double, so only whole 50 MB units count, e.g. a 120 MB file gives 2.
-                fileSizeNum = (fi.Length / 52428800); /* 50MBを超えるファイルサイズの場合、*/
+                // 52428800 is 50 MB (50 * 1024 * 1024), e.g. a 60 MB file gives 1.2.
+                fileSizeNum = (fi.Length / 52428800.0); /* 50MBを超えるファイルサイズの場合、*/
                 double finalNum = 0;
                 if (((dvtrnm > 1) ||
                      (fileSizeNum > 1)))
@@ -1125,9 +1141,9 @@ namespace SitemapCreator
             if (canceled)
             {
                 this.lAccess.Text = "キャンセルされました。";
-                // The cancel flag is cleared here so that the next run does not stop at once.
-                this._cancel = false;
             }
+            // The cancel flag is cleared at every end, so that the next run does not stop at once.
+            this._cancel = false;
             /* 処理したページを残しても無駄なので、処分 */
             _URLs = null;
         }
@@ -1282,7 +1298,7 @@ namespace SitemapCreator
 
                 foreach (String cs in _URLs.Keys)
                 {
-                    if (_URLs[cs].ok == true)
+                    if (_URLs[cs].ok == true && !NoExt(cs))
                     {
                         fileCapacityCounter++;
 
@@ -1839,7 +1855,7 @@ namespace SitemapCreator
                         s.WriteLine("<image:loc>" + myUriEncode(info.src) + "</image:loc>");
                         // The title element is omitted when the img tag had no title attribute.
                         if (info.title.Length > 0)
-                            s.WriteLine("<image:title>" + info.title + "</image:title>");
+                            s.WriteLine("<image:title>" + System.Security.SecurityElement.Escape(WebUtility.HtmlDecode(info.title)) + "</image:title>");
                         s.WriteLine("</image:image>");
                     }
                     s.WriteLine("</url>");
@@ -2045,9 +2061,10 @@ namespace SitemapCreator
         }
 
         /// <summary>
-        /// If decoding changes the string, it is taken as already percent-encoded and returned
+        /// If decoding changes the string, it is taken as already percent-encoded and kept
         /// unchanged, so it is not encoded a second time. Example: "a%20b" decodes to "a b", so
-        /// "a%20b" is returned as is.
+        /// "a%20b" is kept as is. For the XML, an ampersand is escaped unless it already starts
+        /// an entity reference, as in an href that the page wrote escaped.
         /// </summary>
         private string myUriEncode(string data)
         {
@@ -2055,10 +2072,10 @@ namespace SitemapCreator
             string strDecode = WebUtility.UrlDecode(data);
 
             if (data != strDecode) {
-                return data;
+                strEncode = data;
             }
 
-            return strEncode;
+            return Regex.Replace(strEncode, "&(?!(amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);)", "&amp;");
 
         }
     }

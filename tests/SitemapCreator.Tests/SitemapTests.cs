@@ -26,7 +26,7 @@ namespace SitemapCreator.Tests
                       + " <a href=\"e.html\">plain</a> <a href=\"doc.pdf\">pdf</a> <a href=\"missing.html\">404</a>"
                       + " <a href=\"http://other.example/x.html\">other host</a> <!-- <a href=\"hidden.html\">comment</a> -->"
                       + " <a href=\"pic.jpg\">image</a> <a href=\"frames.html\">frames</a>"
-                      + " <img src=\"img/logo.png\" title=\"ロゴ\"> <img src=\"img/broken.png\">",
+                      + " <img src=\"img/logo.png\" title=\"ロゴ&マーク\"> <img src=\"img/broken.png\">",
                 ["/a.html"] = "<a href=\"c.html\">c</a> <a href=\"/c.html\">c</a> <a href=\"/\">top</a>",
                 ["/dir/b.html"] = "<a href=\"../d.html\">up</a>",
                 ["/e.html"] = "<video src=\"movie.mp4\"></video> <video><source src=\"clip1.mp4\"><source src=\"/clip2.webm\"></video>",
@@ -123,6 +123,13 @@ namespace SitemapCreator.Tests
                 Assert.EndsWith("秒かかりました。", Ui.Text(f, "lAccess"));
                 f.Close();
             }
+
+            // A query's '&' is escaped for the XML.
+            using (Site site = new Site(new Dictionary<string, string> { ["/"] = "<a href=\"list.html?a=1&b=2\">list</a>", ["/list.html"] = "" }))
+            {
+                Create(site.Root, _ => { }, "sitemap.xml").Close();
+                Assert.Contains(site.Root + "list.html?a=1&b=2", Saved("sitemap.xml").Descendants(Map + "loc").Select(l => (string)l));
+            }
         }
 
         [Fact]
@@ -184,7 +191,7 @@ namespace SitemapCreator.Tests
                 Assert.Equal(site.Root, (string)page.Element(Map + "loc"));
                 XElement logo = page.Elements(Image + "image").Single();
                 Assert.Equal(site.Root + "img/logo.png", (string)logo.Element(Image + "loc"));
-                Assert.Equal("ロゴ", (string)logo.Element(Image + "title"));
+                Assert.Equal("ロゴ&マーク", (string)logo.Element(Image + "title"));
 
                 XElement videoPage = Saved("sitemap-video.xml").Root.Elements(Map + "url").Single();
                 Assert.Equal(site.Root + "e.html", (string)videoPage.Element(Map + "loc"));
