@@ -61,10 +61,10 @@ namespace SitemapCreator
       this.timer1 = new System.Windows.Forms.Timer(this.components);
       this.btnCancel = new System.Windows.Forms.Button();
       this.dataGridView1 = new System.Windows.Forms.DataGridView();
-      this.col1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-      this.col2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-      this.col3 = new System.Windows.Forms.DataGridViewLinkColumn();
-      this.col4 = new System.Windows.Forms.DataGridViewLinkColumn();
+      this.colResult = new System.Windows.Forms.DataGridViewTextBoxColumn();
+      this.colStatusCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+      this.colURL = new System.Windows.Forms.DataGridViewLinkColumn();
+      this.colPage = new System.Windows.Forms.DataGridViewLinkColumn();
       this.panel1.SuspendLayout();
       this.grpPriority.SuspendLayout();
       this.grpLastModify.SuspendLayout();
@@ -414,10 +414,10 @@ namespace SitemapCreator
             | System.Windows.Forms.AnchorStyles.Right)));
       this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
       this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.col1,
-            this.col2,
-            this.col3,
-            this.col4});
+            this.colResult,
+            this.colStatusCode,
+            this.colURL,
+            this.colPage});
       this.dataGridView1.Location = new System.Drawing.Point(13, 418);
       this.dataGridView1.Name = "dataGridView1";
       this.dataGridView1.ReadOnly = true;
@@ -426,37 +426,37 @@ namespace SitemapCreator
       this.dataGridView1.TabIndex = 6;
       this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
       // 
-      // col1
+      // colResult
       // 
-      this.col1.DataPropertyName = "result";
-      this.col1.HeaderText = "結果";
-      this.col1.Name = "col1";
-      this.col1.ReadOnly = true;
-      this.col1.Width = 40;
+      this.colResult.DataPropertyName = "result";
+      this.colResult.HeaderText = "結果";
+      this.colResult.Name = "colResult";
+      this.colResult.ReadOnly = true;
+      this.colResult.Width = 40;
       // 
-      // col2
+      // colStatusCode
       // 
-      this.col2.DataPropertyName = "statusCode";
-      this.col2.HeaderText = "statusCode";
-      this.col2.Name = "col2";
-      this.col2.ReadOnly = true;
-      this.col2.Width = 40;
+      this.colStatusCode.DataPropertyName = "statusCode";
+      this.colStatusCode.HeaderText = "statusCode";
+      this.colStatusCode.Name = "colStatusCode";
+      this.colStatusCode.ReadOnly = true;
+      this.colStatusCode.Width = 40;
       // 
-      // col3
+      // colURL
       // 
-      this.col3.DataPropertyName = "URL";
-      this.col3.HeaderText = "URL";
-      this.col3.Name = "col3";
-      this.col3.ReadOnly = true;
-      this.col3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+      this.colURL.DataPropertyName = "URL";
+      this.colURL.HeaderText = "URL";
+      this.colURL.Name = "colURL";
+      this.colURL.ReadOnly = true;
+      this.colURL.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
       // 
-      // col4
+      // colPage
       // 
-      this.col4.DataPropertyName = "Page";
-      this.col4.HeaderText = "ページ";
-      this.col4.Name = "col4";
-      this.col4.ReadOnly = true;
-      this.col4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+      this.colPage.DataPropertyName = "Page";
+      this.colPage.HeaderText = "ページ";
+      this.colPage.Name = "colPage";
+      this.colPage.ReadOnly = true;
+      this.colPage.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
       // 
       // Form1
       // 
@@ -521,10 +521,10 @@ namespace SitemapCreator
     private System.Windows.Forms.CheckBox ckbImageSitemap;
     private System.Windows.Forms.DataGridView dataGridView1;
     private System.Windows.Forms.CheckBox ckbVideoSitemap;
-    private System.Windows.Forms.DataGridViewTextBoxColumn col1;
-    private System.Windows.Forms.DataGridViewTextBoxColumn col2;
-    private System.Windows.Forms.DataGridViewLinkColumn col3;
-    private System.Windows.Forms.DataGridViewLinkColumn col4;
+    private System.Windows.Forms.DataGridViewTextBoxColumn colResult;
+    private System.Windows.Forms.DataGridViewTextBoxColumn colStatusCode;
+    private System.Windows.Forms.DataGridViewLinkColumn colURL;
+    private System.Windows.Forms.DataGridViewLinkColumn colPage;
     private System.Windows.Forms.CheckBox ckbWriteIfError;
   }
 }

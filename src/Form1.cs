@@ -265,7 +265,7 @@ namespace SitemapCreator
             String strChangeFrequency = String.Empty;
 
 
-            bool useProirity = false;
+            bool usePriority = false;
             // The mobile schema is chosen whenever the second choice, not the PC entry, is
             // selected.
             bool mobile = (cmbFor.SelectedValue.ToString() == arFor[0]) ? false : true;
@@ -299,11 +299,11 @@ namespace SitemapCreator
             }
 
             if (rbUsePriority.Checked)
-                useProirity = true;
+                usePriority = true;
 
             // Props carries these choices to makeFile, which builds the split sitemaps outside
             // this method.
-            Props.p.bPriority = useProirity;
+            Props.p.bPriority = usePriority;
             Props.mobile = mobile;
             Props.changeFreq = strChangeFrequency;
 
@@ -919,17 +919,17 @@ namespace SitemapCreator
                         if (!NoExt(key)) pageNumber++;
                     }
                 }
-                Props.p.n = pageNumber;
+                Props.p.pageCount = pageNumber;
 
-                double dvtrnm = 0;
+                double fileNumberRatio = 0;
                 if (fileNumber > 50000)
                 {
                     // Number of 50,000-URL files the page count alone would need, e.g. 120,000
                     // pages give 2.4. It stays 0 at or below 50,000.
-                    dvtrnm = fileNumber / 50000;
+                    fileNumberRatio = fileNumber / 50000;
                 }
 
-                if (useProirity == true)
+                if (usePriority == true)
                 {
                     if (fileNumber != 0)
                     {
@@ -946,8 +946,8 @@ namespace SitemapCreator
                         p = p / fileNumber;
                         sqrtNum = Math.Sqrt(p);
                     }
-                    Props.p.h = d;
-                    Props.p.z = sqrtNum;
+                    Props.p.mean = d;
+                    Props.p.standardDeviation = sqrtNum;
                 }
 
                 /* サイトマップ本体のファイル */
@@ -990,7 +990,7 @@ namespace SitemapCreator
                             // An empty LastMod means the "not used" option was chosen, so no
                             // <lastmod> element is written.
                             if (_URLs[cs].LastMod != "") intermediate += "<lastmod>" + _URLs[cs].LastMod + "</lastmod>\r\n";
-                            if (useProirity)
+                            if (usePriority)
                             {
                                 if (sqrtNum != 0)
                                 {
@@ -1041,12 +1041,12 @@ namespace SitemapCreator
                 // 52428800 is 50 MB (50 * 1024 * 1024), e.g. a 60 MB file gives 1.2.
                 fileSizeNum = (fi.Length / 52428800.0); /* 50MBを超えるファイルサイズの場合、*/
                 double finalNum = 0;
-                if (((dvtrnm > 1) ||
+                if (((fileNumberRatio > 1) ||
                      (fileSizeNum > 1)))
                 {
                     // The split is driven by whichever limit is exceeded more, by count or by
                     // size.
-                    finalNum = (dvtrnm > fileSizeNum) ? dvtrnm : fileSizeNum;
+                    finalNum = (fileNumberRatio > fileSizeNum) ? fileNumberRatio : fileSizeNum;
                 }
 
                 if (finalNum > 1)
@@ -1065,18 +1065,18 @@ namespace SitemapCreator
                     "XMLファイル(*.xml)|*.xml";
                 if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string s2 = sfd.FileName;
-                    // s3 is the chosen folder. Part files are moved next to the main file, and
-                    // media sitemap dialogs open there.
-                    string s3 = s2.Substring(0, s2.LastIndexOf(Path.DirectorySeparatorChar));
-                    s3 += Path.DirectorySeparatorChar;
-                    if (File.Exists(s2)) File.Delete(s2);
+                    string savePath = sfd.FileName;
+                    // Part files are moved next to the main file, and media sitemap dialogs open
+                    // in its folder.
+                    string saveFolder = savePath.Substring(0, savePath.LastIndexOf(Path.DirectorySeparatorChar));
+                    saveFolder += Path.DirectorySeparatorChar;
+                    if (File.Exists(savePath)) File.Delete(savePath);
                     // In split mode the file moved here is the sitemap index.
-                    File.Move(tmpPath + "sitemap.xml", s2);
+                    File.Move(tmpPath + "sitemap.xml", savePath);
 
                     for (int i = 0; i < strFileNames.Length; i++)
                     {
-                        string fileName = s3 + strFileNames[i];
+                        string fileName = saveFolder + strFileNames[i];
                         if (File.Exists(fileName)) File.Delete(fileName);
                         File.Move(tmpPath + strFileNames[i], fileName);
                     }
@@ -1087,7 +1087,7 @@ namespace SitemapCreator
                         SaveFileDialog dlg = new SaveFileDialog();
                         dlg.FileName = "sitemap-image.xml";
                         dlg.Filter = "XMLファイル(*.xml)|*.xml";
-                        dlg.InitialDirectory = s3;
+                        dlg.InitialDirectory = saveFolder;
                         if (dlg.ShowDialog() == DialogResult.OK)
                         {
                             this.makeImageSitemap(dlg.FileName);
@@ -1101,7 +1101,7 @@ namespace SitemapCreator
                         SaveFileDialog dlg = new SaveFileDialog();
                         dlg.FileName = "sitemap-video.xml";
                         dlg.Filter = "XMLファイル(*.xml)|*.xml";
-                        dlg.InitialDirectory = s3;
+                        dlg.InitialDirectory = saveFolder;
                         if (dlg.ShowDialog() == DialogResult.OK)
                         {
                             this.makeVideoSitemap(dlg.FileName);
@@ -1222,12 +1222,12 @@ namespace SitemapCreator
                         if (_URLs[cs].LastMod != "") intermediate += "<lastmod>" + _URLs[cs].LastMod + "</lastmod>\r\n";
                         if (Props.p.bPriority)
                         {
-                            if (Props.p.z != 0)
+                            if (Props.p.standardDeviation != 0)
                             {
-                                // Same priority formula as the single-file path, but the mean (h)
-                                // and deviation (z) come from Props because the locals of
+                                // Same priority formula as the single-file path, but the mean and
+                                // the deviation come from Props because the locals of
                                 // btnCreate_Click are out of scope here.
-                                prio = (((double)(_URLs[cs].Count) - Props.p.h) / Props.p.z * 10 + 50) / 100;
+                                prio = (((double)(_URLs[cs].Count) - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
                             }
                             else
                                 prio = 1.0;
@@ -1256,9 +1256,9 @@ namespace SitemapCreator
                     return false;
                 }
 
-                string tmpS = System.IO.Path.GetTempPath() + "\\";
+                string tmpPath = System.IO.Path.GetTempPath() + "\\";
                 //Define File to write
-                int fileCapacity = 50000 > Props.p.n / counter + 1 ? (Props.p.n / counter) + 1 : 50000;
+                int fileCapacity = 50000 > Props.p.pageCount / counter + 1 ? (Props.p.pageCount / counter) + 1 : 50000;
                 strFileNames = new string[counter];
                 for (int i = 0; i < strFileNames.Length; i++)
                 {
@@ -1281,7 +1281,7 @@ namespace SitemapCreator
                 intermediate += "</sitemapindex>";
                 // In split mode the temporary sitemap.xml is overwritten with the index, so the
                 // later move in btnCreate_Click saves the index under the name the user picks.
-                using (StreamWriter sw = new StreamWriter(tmpS + "sitemap.xml", false))
+                using (StreamWriter sw = new StreamWriter(tmpPath + "sitemap.xml", false))
                 {
                     sw.Write(intermediate);
                     sw.Flush();
@@ -1307,7 +1307,7 @@ namespace SitemapCreator
                         if (fileCapacityCounter > fileCapacity)
                         {
                             intermediate += "</urlset>";
-                            using (StreamWriter sw = new StreamWriter(tmpS + strFileNames[fileNumCounter], false))
+                            using (StreamWriter sw = new StreamWriter(tmpPath + strFileNames[fileNumCounter], false))
                             {
                                 sw.Write(intermediate);
                                 sw.Flush();
@@ -1331,9 +1331,9 @@ namespace SitemapCreator
                         if (_URLs[cs].LastMod != "") intermediate += "<lastmod>" + _URLs[cs].LastMod + "</lastmod>\r\n";
                         if (Props.p.bPriority)
                         {
-                            if (Props.p.z != 0)
+                            if (Props.p.standardDeviation != 0)
                             {
-                                prio = (((double)(_URLs[cs].Count) - Props.p.h) / Props.p.z * 10 + 50) / 100;
+                                prio = (((double)(_URLs[cs].Count) - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
                             }
                             else
                                 prio = 1.0;
@@ -1351,7 +1351,7 @@ namespace SitemapCreator
                 } /* foreach */
 
                 intermediate += "</urlset>";
-                using (StreamWriter sw = new StreamWriter(tmpS + strFileNames[fileNumCounter], false))
+                using (StreamWriter sw = new StreamWriter(tmpPath + strFileNames[fileNumCounter], false))
                 {
                     sw.Write(intermediate);
                     sw.Flush();
@@ -2052,9 +2052,8 @@ namespace SitemapCreator
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 2 is the URL link column. Its value is opened with the shell's default
-            // handler.
-            if (e.RowIndex >= 0 && e.ColumnIndex == 2)
+            // The URL link column's value is opened with the shell's default handler.
+            if (e.RowIndex >= 0 && e.ColumnIndex == colURL.Index)
             {
                 System.Diagnostics.Process.Start(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
             }

@@ -19,8 +19,8 @@ namespace SitemapCreator
     {
         public Priority() { }
         public bool bPriority = false;
-        public double h = 0.0;
-        public int n = 0;
-        public double z = 0.0;
+        public double mean = 0.0;
+        public int pageCount = 0;
+        public double standardDeviation = 0.0;
     }
 }

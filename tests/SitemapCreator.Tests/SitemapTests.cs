@@ -218,7 +218,7 @@ namespace SitemapCreator.Tests
                 urls.Add("http://127.0.0.1/page" + i + ".html", new dicSite("", true, ""));
             urls.Add("http://127.0.0.1/missing.html", new dicSite(false));
             Ui.Set(f, "_URLs", urls);
-            Props.p.n = 10;
+            Props.p.pageCount = 10;
             Props.p.bPriority = false;
             Props.mobile = false;
             Props.changeFreq = "";
