@@ -107,8 +107,7 @@ namespace SitemapCreator
             dtChangeFrequency = new DataTable();
             dtChangeFrequency.Columns.Add(new DataColumn("ID", typeof(System.Int32)));
             dtChangeFrequency.Columns.Add(new DataColumn("Name", typeof(System.String)));
-            // Eight entries, one for each element of arChangeFrequency.
-            for (int i = 0; i < (int)8; i++)
+            for (int i = 0; i < arChangeFrequency.Length; i++)
             {
                 //表示する変更頻度の生成
                 DataRow d = dtChangeFrequency.NewRow();
@@ -126,7 +125,7 @@ namespace SitemapCreator
             dtFor.Columns.Add(new DataColumn("ID", typeof(System.Int32)));
             dtFor.Columns.Add(new DataColumn("Name", typeof(System.String)));
 
-            for (int i = 0; i < (int)arFor.Length; i++)
+            for (int i = 0; i < arFor.Length; i++)
             {
                 //表示する用途の生成
                 DataRow d = dtFor.NewRow();
@@ -254,13 +253,10 @@ namespace SitemapCreator
 
 
             _startTime = DateTime.Now;
-            DateTime dt2;
-            DateTime exitTime = _startTime;
             /* 処理O/P開始 */
             String intermediate = String.Empty;     /* サイトマップ生成の中間ファイル */
 
 
-            dt2 = exitTime;
             _Host = txtURL.Text;
             String strChangeFrequency = String.Empty;
 
@@ -472,7 +468,7 @@ namespace SitemapCreator
                             if (site == null)
                             {
                                 site = new dicSite(true);
-                                this._URLs[this._strCurrentPath] = (dicSite)site;
+                                this._URLs[this._strCurrentPath] = site;
                             }
                             else {
                                 site.ok = true;
@@ -999,7 +995,7 @@ namespace SitemapCreator
                                     // deviation adds 0.1. Example: Count 12, mean 5, deviation 3.5
                                     // gives ((12-5)/3.5*10+50)/100 = 0.7. Values above 1 are
                                     // clamped on the next lines.
-                                    prio = (((double)(_URLs[cs].Count) - d) / sqrtNum * 10 + 50) / 100;
+                                    prio = ((_URLs[cs].Count - d) / sqrtNum * 10 + 50) / 100;
                                 }
                                 else
                                     prio = 1.0;
@@ -1007,8 +1003,7 @@ namespace SitemapCreator
                                 if (prio > 1) prio = 1.0;
                                 // "0.0#" keeps one or two decimals, e.g. 0.7 becomes "0.7" and
                                 // 0.745 becomes "0.75".
-                                String prio3 = prio.ToString("0.0#");
-                                intermediate += "<priority>" + prio3 + "</priority>\r\n";
+                                intermediate += "<priority>" + prio.ToString("0.0#") + "</priority>\r\n";
                             }
                             if (mobile)
                                 intermediate += "<mobile:mobile />\r\n";
@@ -1110,7 +1105,7 @@ namespace SitemapCreator
                     }
 
                     TimeSpan ts;
-                    ts = DateTime.Now - dt2;
+                    ts = DateTime.Now - _startTime;
                     lAccess.Text = ts.TotalSeconds.ToString() + "秒かかりました。";
                 }
                 else
@@ -1227,14 +1222,13 @@ namespace SitemapCreator
                                 // Same priority formula as the single-file path, but the mean and
                                 // the deviation come from Props because the locals of
                                 // btnCreate_Click are out of scope here.
-                                prio = (((double)(_URLs[cs].Count) - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
+                                prio = ((_URLs[cs].Count - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
                             }
                             else
                                 prio = 1.0;
 
                             if (prio > 1) prio = 1.0;
-                            String prio3 = prio.ToString("0.0#");
-                            intermediate += "<priority>" + prio3 + "</priority>\r\n";
+                            intermediate += "<priority>" + prio.ToString("0.0#") + "</priority>\r\n";
                         }
                         if (Props.mobile)
                             intermediate += "<mobile:mobile />\r\n";
@@ -1333,14 +1327,13 @@ namespace SitemapCreator
                         {
                             if (Props.p.standardDeviation != 0)
                             {
-                                prio = (((double)(_URLs[cs].Count) - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
+                                prio = ((_URLs[cs].Count - Props.p.mean) / Props.p.standardDeviation * 10 + 50) / 100;
                             }
                             else
                                 prio = 1.0;
 
                             if (prio > 1) prio = 1.0;
-                            String prio3 = prio.ToString("0.0#");
-                            intermediate += "<priority>" + prio3 + "</priority>\r\n";
+                            intermediate += "<priority>" + prio.ToString("0.0#") + "</priority>\r\n";
                         }
                         if (Props.mobile)
                             intermediate += "<mobile:mobile />\r\n";
